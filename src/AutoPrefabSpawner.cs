@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class AutoPrefabSpawner : MonoBehaviour {
+
+  public GameObject prefab;
+
+  void Awake() {
+    GameObject goInstance = Instantiate(prefab, transform.position, transform.rotation) as GameObject;
+    if (transform.parent) {
+      // Assigning parent keeps the copy's world position and rotation.
+      goInstance.transform.parent = transform.parent;
+    }
+    Destroy(this.gameObject);
+  }
+
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Normal = 0 is the default size.
+/// </summary>
+public enum IconSize
+{
+	Normal,
+	Big,
+	Small,
+	Font
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Same members and values as LoseConditionForLevelArrange, kept as a separate type.
+/// </summary>
+public enum LoseCondition
+{
+	None,
+	Moves,
+	Time
+}

@@ -1,0 +1,12 @@
+/// <summary>
+/// None = 0 disables scrolling by default.
+/// </summary>
+public enum MapScrollType
+{
+	None,
+	Horizontal,
+	Vertical,
+	Both,
+	BothVertical,
+	Fill
+}
