@@ -11,5 +11,5 @@ public interface IResourcesListener
 
 	void AnimateListener();
 
-	ResourceType GetResourceType();
+	WealthType GetResourceType();
 }
