@@ -6,11 +6,11 @@ using UnityEngine.EventSystems;
 
 static class Program
 {
-	static GameObject scene = new GameObject("Scene");
+	static GameObject root = new GameObject("Scene");
 
 	static GameObject Node(string name, GameObject parent = null)
 	{
-		return Host.Node(name, parent ?? scene);
+		return Host.Node(name, parent ?? root);
 	}
 
 	static void Frames(int count)
@@ -21,9 +21,79 @@ static class Program
 		}
 	}
 
+	static string Shown(GameObject go)
+	{
+		return go.activeSelf ? "shown" : "hidden";
+	}
+
+	static void Click(UIButton button, int frames = 40)
+	{
+		Console.WriteLine("click " + button.gameObject.name);
+		button.gameObject.SendMessage("OnClick");
+		Frames(frames);
+	}
+
+	static void Report(LanguageSelectorSmall menu)
+	{
+		Console.WriteLine($"options panel {Shown(menu.optionsPanel)}, alpha {menu.optionsPanel.GetComponent<UIPanel>().alpha:F1}, scale {menu.optionsPanel.transform.localScale}; fade {Shown(menu.backgroundFade.gameObject)}, alpha {menu.backgroundFade.alpha:F1}");
+	}
+
+	static void OptionsMenu(LanguageSelectorSmall menu)
+	{
+		Console.WriteLine("== Options menu: languages");
+		Console.WriteLine($"table languages {string.Join(", ", Localization.knownLanguages)}; German was asked, current {LanguageConfig.CurrentLanguage}; language button {Shown(menu.smallLanguageButton.gameObject)}");
+
+		Console.WriteLine("== Options menu: opening and closing");
+		Click(menu.optionsButton);
+		Report(menu);
+		Console.WriteLine("click LanguageButton");
+		menu.smallLanguageButton.gameObject.SendMessage("OnClick");
+		Frames(40);
+		Report(menu);
+		Console.WriteLine("press Escape");
+		Host.PressKey(KeyCode.Escape);
+		Frames(40);
+		Report(menu);
+
+		Console.WriteLine("== Options menu: layout");
+		foreach (Transform button in menu.firstButtonList)
+		{
+			Console.WriteLine($"{button.gameObject.name} {Shown(button.gameObject)} at {button.localPosition}");
+		}
+		foreach (Transform button in menu.secondButtonList)
+		{
+			Console.WriteLine($"{button.gameObject.name} {Shown(button.gameObject)} at {button.localPosition}");
+		}
+		menu.SetPosition(root, new Vector2(-20, 30));
+		Console.WriteLine($"anchored to {menu.GetComponent<UIAnchor>().container.name} with offset {menu.GetComponent<UIAnchor>().pixelOffset}");
+
+		Console.WriteLine("== Options menu: switches");
+		Click(menu.musicToggleButton, 1);
+		Click(menu.soundToggleButton, 1);
+		Click(menu.fullscreenButton, 1);
+		Console.WriteLine($"music muted {SoundUtils.IsMusicMuted()}, icon {menu.musicToggleButton.GetComponent<UISprite>().spriteName}; sound muted {SoundUtils.IsSoundMuted()}, icon {menu.soundToggleButton.GetComponent<UISprite>().spriteName}; fullscreen {Screen.fullScreen}, icon {menu.fullscreenButton.GetComponent<UISprite>().spriteName}");
+		Click(menu.screenshotButton, 0);
+		Report(menu);
+
+		Console.WriteLine("== Options menu: community");
+		Click(menu.facebookGroupButton, 1);
+		Console.WriteLine($"OK group button {Shown(menu.okGroupButton.gameObject)} for partner {PartnerSetup.partner}");
+
+		Console.WriteLine("== Options menu: help");
+		Click(menu.optionsButton);
+		Click(menu.helpButton, 1);
+		Console.WriteLine($"tutorial popups visible: {IngamePopup.GetVisiblePopupCount()}; press Escape");
+		Host.PressKey(KeyCode.Escape);
+		Frames(40);
+		Report(menu);
+
+		Console.WriteLine("== Options menu: exit");
+		Click(menu.exitButton, 1);
+	}
+
 	static void Main()
 	{
-		scene.SetActive(false);
+		root.SetActive(false);
 		GameObject prefabs = Host.Node("Prefabs", null);
 		prefabs.SetActive(false);
 
@@ -44,14 +114,8 @@ static class Program
 		marker.transform.position = new Vector3(18, 3, 0);
 		marker.AddComponent<AutomaticPrefabSpawner>();
 
-		// The booster panel, its button and backdrop.
-		ExpandBoosterPanel booster = Node("Boosters").AddComponent<ExpandBoosterPanel>();
-		GameObject boosterButton = Node("BoosterButton", booster.gameObject);
-		booster.Button = boosterButton.AddComponent<UISprite>();
-		EventDelegate.Set(boosterButton.AddComponent<UIButton>().onClick, booster.Expand);
-		booster.Panel = Node("Panel", booster.gameObject);
-		booster.Background = Node("Backdrop", booster.gameObject);
-		booster.Background.SetActive(false);
+		ExpandBoosterPanel booster = Scene.BoosterPanel(root);
+		GameObject boosterButton = booster.Button.gameObject;
 
 		GameObject link = Node("PrivacyPolicy");
 		link.AddComponent<OpenZenmerexPrivacyPolicyURL>();
@@ -59,8 +123,11 @@ static class Program
 		TestDesign design = Node("Title").AddComponent<TestDesign>();
 		design.label = design.gameObject.AddComponent<UILabel>();
 
+		LanguageSelectorSmall menu = Scene.OptionsMenu(root);
+		LanguageConfig.CurrentLanguage = Language.German;
+
 		Console.WriteLine("== Loading the scene");
-		scene.SetActive(true);
+		root.SetActive(true);
 		for (int i = 0; i < markers.transform.childCount; i++)
 		{
 			Transform child = markers.transform.GetChild(i);
@@ -87,5 +154,7 @@ static class Program
 			Host.Frame(0.5f);
 			Console.WriteLine($"at {Time.realtimeSinceStartup:F2}s: deformation {design.label.deformationStyleValue:F2}");
 		}
+
+		OptionsMenu(menu);
 	}
 }

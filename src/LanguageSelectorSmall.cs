@@ -132,9 +132,7 @@ public class LanguageSelectorSmall : MonoBehaviour
 		foreach(Transform button in list)
 		{
 			float x = secondButtonSizeX * index;
-			// Steps along y as well as x, so when secondButtonSizeY is not zero the row runs on a
-			// diagonal.
-			float y = secondButtonSizeY * index;
+			float y = 0;
 
 			if (alignFromCenter)
 			{

@@ -49,11 +49,7 @@ public class PrefabAndPanelTests : SceneTest
 
 	ExpandBoosterPanel BoosterPanel()
 	{
-		ExpandBoosterPanel booster = Node("Boosters").AddComponent<ExpandBoosterPanel>();
-		booster.Button = Node("Button").AddComponent<UISprite>();
-		booster.Panel = Node("Panel");
-		booster.Background = Node("Background");
-		booster.Background.SetActive(false);
+		ExpandBoosterPanel booster = Scene.BoosterPanel(scene);
 		scene.SetActive(true);
 		return booster;
 	}

@@ -1,0 +1,8 @@
+/// <summary>
+/// The current scene's level logic and level; each registers itself when it wakes.
+/// </summary>
+public static class The
+{
+	public static GameLogic gameLogic;
+	public static int level;
+}
