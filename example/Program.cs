@@ -124,6 +124,7 @@ static class Program
 		design.label = design.gameObject.AddComponent<UILabel>();
 
 		LanguageSelectorSmall menu = Scene.OptionsMenu(root);
+		EditorCard[] cards = Scene.EditorCards(root);
 		LanguageConfig.CurrentLanguage = Language.German;
 
 		Console.WriteLine("== Loading the scene");
@@ -156,5 +157,20 @@ static class Program
 		}
 
 		OptionsMenu(menu);
+
+		Console.WriteLine("== Level editor");
+		foreach (EditorCard card in cards)
+		{
+			Console.WriteLine($"{card.gameObject.name} at {card.transform.position}: gold part {card.goldObject?.name ?? "none"}, blue part {card.blueObject?.name ?? "none"}");
+		}
+		cards[1].gameObject.SendMessage("OnMouseDown");
+		Console.WriteLine($"pressed {cards[1].gameObject.name}: selected {The.editor.selectedCard.gameObject.name}");
+		for (int i = 1; i <= 3; i++)
+		{
+			Input.mousePosition = new Vector3(100 + 40 * i, 20 * i, 0);
+			Host.Frame();
+			cards[1].gameObject.SendMessage("OnMouseDrag");
+			Console.WriteLine($"pointer at {Input.mousePosition}: {cards[1].gameObject.name} at {cards[1].transform.position}, its part at {cards[1].blueObject.transform.position}");
+		}
 	}
 }

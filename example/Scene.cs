@@ -56,4 +56,29 @@ static class Scene
 		Host.Node("TutorialPopup", root).AddComponent<TutorialPopup>();
 		return menu;
 	}
+
+	/// <summary>
+	/// The level editor, its prefab table and two cards, one gold and one blue.
+	/// </summary>
+	public static EditorCard[] EditorCards(GameObject root)
+	{
+		Host.Node("LevelEditor", root).AddComponent<LevelEditor>();
+		GameObject prefabs = Host.Node("Prefabs", root);
+		prefabs.SetActive(false);
+		GamePrefabs table = Host.Node("GamePrefabs", root).AddComponent<GamePrefabs>();
+		table.gold = Host.Node("Gold", prefabs);
+		table.blue = Host.Node("Blue", prefabs);
+		table.goldEditor = Host.Node("GoldEditor", prefabs);
+		table.blueEditor = Host.Node("BlueEditor", prefabs);
+		EditorCard[] cards = new EditorCard[2];
+		for (int i = 0; i < 2; i++)
+		{
+			GameObject card = Host.Node("Card" + i, root);
+			card.transform.position = new Vector3(100 * i, 0, 5);
+			cards[i] = card.AddComponent<EditorCard>();
+		}
+		cards[0].config.gold = true;
+		cards[1].config.blue = true;
+		return cards;
+	}
 }
