@@ -1,6 +1,7 @@
 // The host's part, as Unity plays it: builds the scene objects as a scene file would, wires their
 // fields, activates the scene, runs frames and sends clicks; the console shows what each did.
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
@@ -56,11 +57,7 @@ static class Program
 		Report(menu);
 
 		Console.WriteLine("== Options menu: layout");
-		foreach (Transform button in menu.firstButtonList)
-		{
-			Console.WriteLine($"{button.gameObject.name} {Shown(button.gameObject)} at {button.localPosition}");
-		}
-		foreach (Transform button in menu.secondButtonList)
+		foreach (Transform button in menu.firstButtonList.Concat(menu.secondButtonList))
 		{
 			Console.WriteLine($"{button.gameObject.name} {Shown(button.gameObject)} at {button.localPosition}");
 		}
@@ -156,8 +153,6 @@ static class Program
 			Console.WriteLine($"at {Time.realtimeSinceStartup:F2}s: deformation {design.label.deformationStyleValue:F2}");
 		}
 
-		OptionsMenu(menu);
-
 		Console.WriteLine("== Level editor");
 		foreach (EditorCard card in cards)
 		{
@@ -172,5 +167,7 @@ static class Program
 			cards[1].gameObject.SendMessage("OnMouseDrag");
 			Console.WriteLine($"pointer at {Input.mousePosition}: {cards[1].gameObject.name} at {cards[1].transform.position}, its part at {cards[1].blueObject.transform.position}");
 		}
+
+		OptionsMenu(menu);
 	}
 }

@@ -54,6 +54,13 @@ public class PrefabAndPanelTests : SceneTest
 		return booster;
 	}
 
+	static void AssertShut(ExpandBoosterPanel booster)
+	{
+		Assert.Equal(0, booster.Panel.transform.localPosition.y, 3);
+		Assert.False(booster.Background.activeSelf);
+		Assert.Equal(UIBasicSprite.Flip.Nothing, booster.Button.flip);
+	}
+
 	[Fact]
 	public void BoosterPanelSlidesOpenAndShutDroppingRequestsMidSlide()
 	{
@@ -68,9 +75,7 @@ public class PrefabAndPanelTests : SceneTest
 
 		booster.Expand();
 		Frames(15);
-		Assert.Equal(0, booster.Panel.transform.localPosition.y, 3);
-		Assert.False(booster.Background.activeSelf);
-		Assert.Equal(UIBasicSprite.Flip.Nothing, booster.Button.flip);
+		AssertShut(booster);
 	}
 
 	[Fact]
@@ -81,9 +86,7 @@ public class PrefabAndPanelTests : SceneTest
 		Frames(15);
 		booster.CheckExpand();
 		Frames(15);
-		Assert.Equal(0, booster.Panel.transform.localPosition.y, 3);
-		Assert.False(booster.Background.activeSelf);
-		Assert.Equal(UIBasicSprite.Flip.Nothing, booster.Button.flip);
+		AssertShut(booster);
 	}
 
 	[Fact]
