@@ -110,9 +110,8 @@ public class LanguageSelectorSmall : MonoBehaviour
 			float steps = 180f / secondRadialSize;
 			float start = (float)(secondRadialStart * Math.PI) / 180f;
 			
-			// With a single active button, Count - 1 is zero and 0/0 gives NaN, so that button's
-			// position becomes NaN.
-			float alpha = index / (float)(list.Count - 1) * (Mathf.PI / steps) + start;
+			// A single active button sits at the start angle.
+			float alpha = index / (float)Math.Max(1, list.Count - 1) * (Mathf.PI / steps) + start;
 			
 			float x = secondButtonSizeX * Mathf.Sin(alpha);
 			float y = secondButtonSizeY * Mathf.Cos(alpha);
@@ -387,8 +386,11 @@ public class LanguageSelectorSmall : MonoBehaviour
 		{
             Debug.Log("Quitting game: QuitMissionPopup!");
 			QuitMissionPopup.ShowPopup(The.level);
-			// Closes the options panel so the quit popup is not drawn under it.
-			ToggleOptions();
+			// Closes the options panel, if open, so the quit popup is not drawn under it.
+			if (optionPanelShown)
+			{
+				ToggleOptions();
+			}
 		}
         else
         {

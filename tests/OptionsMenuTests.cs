@@ -226,6 +226,10 @@ public class OptionsMenuTests : SceneTest
 		Assert.Equal(144.957f, menu.exitButton.transform.localPosition.y, 3);
 		Assert.Equal(205, menu.facebookGroupButton.transform.localPosition.x, 3);
 		Assert.Equal(0, menu.facebookGroupButton.transform.localPosition.y, 3);
+		menu.exitButton.gameObject.SetActive(false);
+		menu.facebookGroupButton.gameObject.SetActive(false);
+		menu.DisableLanguages();
+		Assert.Equal(new Vector3(0, 205, 0), menu.helpButton.transform.localPosition);
 
 		menu.SetPosition(scene, new Vector2(-20, 30));
 		Assert.Same(scene, menu.GetComponent<UIAnchor>().container);
