@@ -3,7 +3,6 @@ using UnityEngine.UI;
 
 
 using UnityEngine.EventSystems;
-using UnityEngine.UI;
 
 /// <summary>
 /// Needs an EventSystem and a raycast target on this object to receive clicks.
