@@ -32,7 +32,7 @@ public class ExpandBoosterPanel : MonoBehaviour
 			Background.SetActive(true);
 			
 		}else{
-			TweenPosition.Begin(Panel, 0.2f, new Vector3(0, 0,0)).AddOnFinished(new EventDelegate.Callback(this.UnBusy));
+			TweenPosition.Begin(Panel, 0.2f, Vector3.zero).AddOnFinished(new EventDelegate.Callback(this.UnBusy));
 			Background.SetActive(false);
 		}
 	}
@@ -49,7 +49,7 @@ public class ExpandBoosterPanel : MonoBehaviour
 	{
 		if(Panel.transform.localPosition.y >= 0)
 		{
-			TweenPosition.Begin(Panel, 0.2f, new Vector3(0, 0,0)).AddOnFinished(new EventDelegate.Callback(this.UnBusy));
+			TweenPosition.Begin(Panel, 0.2f, Vector3.zero).AddOnFinished(new EventDelegate.Callback(this.UnBusy));
 			Background.SetActive(false);
 			Button.flip = UIBasicSprite.Flip.Nothing;
 		}

@@ -512,7 +512,7 @@ public class LanguageSelectorSmall : MonoBehaviour
 		
 		if (optionsPanel != null)
 		{
-			TweenScale scaleTween = TweenScale.Begin(optionsPanel, 0.6f, new Vector3(1, 1, 1));
+			TweenScale scaleTween = TweenScale.Begin(optionsPanel, 0.6f, Vector3.one);
 			// Sets from explicitly, because after a tweened hide the panel may not be at half
 			// scale.
 			scaleTween.from = Vector3.one * 0.5f;
